@@ -1,0 +1,40 @@
+namespace DORNETEC.Service.BLL
+{
+    using DORNETEC.Common.Model;
+    using DORNETEC.Service.DAL;
+    using DORNETEC.Service.IBLL;
+    using System.Collections.Generic;
+    using System.ComponentModel.Composition;
+    using System.Linq;
+
+    /// <summary>
+    /// 用户服务类
+    /// </summary>
+    [Export("Users", typeof(IServiceUser))]
+    public class ServiceUser : IServiceUser
+    {
+     public List<DTO_USERS> GetAllUser(){
+      List<DTO_USERS> dtousers = new List<DTO_USERS>();
+      DORNETEC.Service.DAL.ServiceUser eUser = new DORNETEC.Service.DAL.ServiceUser();
+      var users = eUser.GetAllUsers();
+      var dalprops = typeof(DORNETEC.Service.DAL.TB_USERS).GetProperties();   
+     var dtoprops = typeof(DORNETEC.Common.Model.DTO_USERS).GetProperties();   
+     foreach(var user in users)
+     {
+      var dto = new  DTO_USERS();
+  foreach( var oProp in dalprops) 
+  {   
+     var ResultProp=dtoprops.FirstOrDefault(x=> x.Name == oProp.Name);
+     if (ResultProp == null){continue;}
+    ResultProp.SetValue(dto,oProp.GetValue(user),null);
+  }
+  dtousers.Add(dto);
+     }
+     return dtousers;
+     }
+   public void AddUser(DTO_USERS oUser)
+   {
+   
+   }
+    }
+}

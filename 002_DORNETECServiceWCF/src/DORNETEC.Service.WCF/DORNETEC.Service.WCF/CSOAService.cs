@@ -1,0 +1,40 @@
+using DORNETEC.Common.Model;
+using DORNETEC.Service.IBLL;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.Composition;
+using System.ComponentModel.Composition.Hosting;
+
+namespace DORNETEC.Service.WCF
+{
+    public class CSOAService : ICSOAService
+    {
+        [Import("Users")]
+        public IServiceUser Service { get; set; }
+
+        public CSOAService()
+        {
+            this.regisgterAll().ComposeParts(this);
+        }
+
+      
+        public List<DTO_USERS> GetAllUsers()
+        {
+            return this.Service.GetAllUser();
+        }
+
+        public CompositionContainer regisgterAll()
+        {
+            var catalog = new AggregateCatalog();
+
+            var assemblyCatalog = new DirectoryCatalog(AppDomain.CurrentDomain.BaseDirectory, "*.dll");
+
+            catalog.Catalogs.Add(assemblyCatalog);
+
+            var container = new CompositionContainer(catalog);
+
+            return container;
+        }
+    }
+
+}
