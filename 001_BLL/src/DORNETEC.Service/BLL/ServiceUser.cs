@@ -34,7 +34,14 @@ namespace DORNETEC.Service.BLL
      }
    public void AddUser(DTO_USERS oUser)
    {
-   
+    var eUser = new TB_USERS();
+    foreach (var oProp in typeof(DTO_USERS).GetProperties())
+    {
+     var ResultProp = typeof(TB_USERS).GetProperty(oProp.Name);
+     if (ResultProp == null){continue;}
+     ResultProp.SetValue(eUser, oProp.GetValue(oUser), null);
+    }
+    new DORNETEC.Service.DAL.ServiceUser().AddUser(eUser);
    }
     }
 }
