@@ -13,7 +13,7 @@ namespace DORNETEC.Service.WCF
 
             using (ServiceHost host = new ServiceHost(typeof(CSOAService)))
             {
-                host.AddServiceEndpoint(typeof(ICSOAService), new WSHttpBinding(), baseUri);
+                host.AddServiceEndpoint(typeof(ICSOAService), new WSHttpBinding(SecurityMode.None), baseUri);
                 if (host.Description.Behaviors.Find<System.ServiceModel.Description.ServiceMetadataBehavior>() == null)
                 {
                     System.ServiceModel.Description.ServiceMetadataBehavior serviceMetadataBehavior = new System.ServiceModel.Description.ServiceMetadataBehavior();
