@@ -14,7 +14,7 @@ namespace DORNETEC.Service.WCF
 
         public CSOAService()
         {
-            this.regisgterAll().ComposeParts(this);
+            this.RegisterAll().ComposeParts(this);
         }
 
       
@@ -23,7 +23,7 @@ namespace DORNETEC.Service.WCF
             return this.Service.GetAllUser();
         }
 
-        public CompositionContainer regisgterAll()
+        public CompositionContainer RegisterAll()
         {
             var catalog = new AggregateCatalog();
 
