@@ -31,9 +31,7 @@ namespace DORNETEC.Service.WCF
 
             catalog.Catalogs.Add(assemblyCatalog);
 
-            var container = new CompositionContainer(catalog);
-
-            return container;
+            return new CompositionContainer(catalog);
         }
     }
 
