@@ -17,8 +17,8 @@ namespace DORNETEC.Service.BLL
       List<DTO_USERS> dtousers = new List<DTO_USERS>();
       DORNETEC.Service.DAL.ServiceUser eUser = new DORNETEC.Service.DAL.ServiceUser();
       var users = eUser.GetAllUsers();
-      var dalprops = typeof(DORNETEC.Service.DAL.TB_USERS).GetProperties();   
-     var dtoprops = typeof(DORNETEC.Common.Model.DTO_USERS).GetProperties();   
+      var dalprops = typeof(TB_USERS).GetProperties();   
+     var dtoprops = typeof(DTO_USERS).GetProperties();   
      foreach(var user in users)
      {
       var dto = new  DTO_USERS();

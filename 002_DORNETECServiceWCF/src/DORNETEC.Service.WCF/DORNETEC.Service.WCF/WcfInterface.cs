@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ServiceModel;
 using DORNETEC.Common.Model;
-using System.ComponentModel.Composition;
 
 namespace DORNETEC.Service.WCF
 {
@@ -10,7 +9,7 @@ namespace DORNETEC.Service.WCF
     {
 
         [OperationContract]
-        System.Collections.Generic.List<DTO_USERS> GetAllUsers();
+        List<DTO_USERS> GetAllUsers();
 
          
     }
