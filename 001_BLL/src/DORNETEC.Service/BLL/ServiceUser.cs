@@ -15,8 +15,8 @@ namespace DORNETEC.Service.BLL
     {
      public List<DTO_USERS> GetAllUser(){
       List<DTO_USERS> dtousers = new List<DTO_USERS>();
-      DORNETEC.Service.DAL.ServiceUser eUser = new DORNETEC.Service.DAL.ServiceUser();
-      var users = eUser.GetAllUsers();
+      DORNETEC.Service.DAL.ServiceUser userDal = new DORNETEC.Service.DAL.ServiceUser();
+      var users = userDal.GetAllUsers();
       var dalprops = typeof(TB_USERS).GetProperties();   
      var dtoprops = typeof(DTO_USERS).GetProperties();   
      foreach(var user in users)
